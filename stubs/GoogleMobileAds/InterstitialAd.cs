@@ -36,13 +36,9 @@ namespace GoogleMobileAds.Api
             return loaded;
         }
 
-        /// <summary>Shows a loaded interstitial once; it is then no longer loaded.</summary>
+        /// <summary>Shows the interstitial; it is then no longer loaded.</summary>
         public void Show()
         {
-            if (!loaded)
-            {
-                return;
-            }
             loaded = false;
             Shown?.Invoke(this);
         }
