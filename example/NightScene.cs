@@ -27,19 +27,19 @@ public class NightScene
     public NightScene(int night, Action<string> print)
     {
         this.print = print;
-        Script = (AnimotronicMeneger)new GameObject("AnimotronicMeneger").AddComponent(typeof(AnimotronicMeneger));
+        Script = (AnimotronicMeneger)new GameObject().AddComponent(typeof(AnimotronicMeneger));
         Script.Night = night;
         foreach (var field in typeof(AnimotronicMeneger).GetFields())
         {
             if (field.FieldType == typeof(GameObject))
             {
-                Objects[field.Name] = new GameObject(field.Name);
+                Objects[field.Name] = new GameObject();
                 Objects[field.Name].SetActive(PlayerView.Contains(field.Name));
                 field.SetValue(Script, Objects[field.Name]);
             }
             else if (field.FieldType.IsSubclassOf(typeof(MonoBehaviour)))
             {
-                Components[field.Name] = new GameObject(field.Name).AddComponent(field.FieldType);
+                Components[field.Name] = new GameObject().AddComponent(field.FieldType);
                 field.SetValue(Script, Components[field.Name]);
             }
         }

@@ -70,13 +70,7 @@ namespace UnityEngine
 
     public class GameObject
     {
-        public string name;
         public bool activeSelf { get; private set; } = true;
-
-        public GameObject(string name)
-        {
-            this.name = name;
-        }
 
         public void SetActive(bool value)
         {
