@@ -628,7 +628,7 @@ public class AnimotronicMeneger : MonoBehaviour {
             if (AtackMihale)
             {
                 //Дверь
-                if (Atack && miahaleEnd >= 1f && door.DoorBool == false)
+                if (AtackMihale && miahaleEnd >= 1f && door.DoorBool == false)
                 {
 
                     OnMihaleScremer();

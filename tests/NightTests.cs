@@ -175,6 +175,7 @@ public class VisitTests
 
     [Theory]
     [InlineData(1, 255f, "door.LightBool", "OselScremer", 258f)]
+    [InlineData(1, 385f, "door.DoorBool", "ScremMihale", 391f)]
     [InlineData(2, 60f, "door.DoorBool", "ScremMihale", 66f)]
     [InlineData(4, 365f, "lights.LightBoolB", "SuckSceremer", 372f)]
     public void SwitchingBackDuringAVisitScaresAtOnce(int night, float from, string fendOff, string scare, float live)
