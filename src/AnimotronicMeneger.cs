@@ -196,6 +196,7 @@ public class AnimotronicMeneger : MonoBehaviour {
             door.enabled = false;
             lights.enabled = false;
             Invoke("OnOselScremer", 1f);
+            enabled = false;
         }
         //Если используется мало батаррек
         if (door.LightBool == true)
@@ -362,7 +363,8 @@ public class AnimotronicMeneger : MonoBehaviour {
 
 
         //Таймер
-        if (AtackMihale && mihaleDoor)
+        // Night 1's countdowns. Nights 2 to 5 run their own at the top of their blocks below.
+        if (Night == 1 && AtackMihale && mihaleDoor)
         {
             mihale = mihale + Time.deltaTime;
 
@@ -373,7 +375,7 @@ public class AnimotronicMeneger : MonoBehaviour {
         }
         //Маринкино крыло
         //Таймер
-        if (Atack && oselDoor)
+        if (Night == 1 && Atack && oselDoor)
         {
             OselTime = OselTime + Time.deltaTime;
 
@@ -1422,7 +1424,7 @@ public class AnimotronicMeneger : MonoBehaviour {
 
                     OnMihaleScremer();
                 }
-                if (Tim >= 91f)
+                if (Tim >= 111f)
                 {
                     CamM2.SetActive(false);
 
@@ -2619,7 +2621,7 @@ public class AnimotronicMeneger : MonoBehaviour {
                 suck.SetActive(false);
             }
 
-            if (Tim >= 410f)
+            if (Tim >= 400f)
             {
                 CamM2.SetActive(false);
 
@@ -2629,7 +2631,7 @@ public class AnimotronicMeneger : MonoBehaviour {
                 CamM1.SetActive(true);
 
             }
-            if (Tim >= 400f)
+            if (Tim >= 410f)
             {
                 CamM2.SetActive(false);
 
@@ -3165,6 +3167,7 @@ public class AnimotronicMeneger : MonoBehaviour {
                 if (door.LightBool == true)
                 {
                     OselTimeEnd = 1f;
+                    Osel.SetActive(false);
                     oselDoor = false;
 
                 }
@@ -4033,7 +4036,7 @@ public class AnimotronicMeneger : MonoBehaviour {
                 AtackSuck = true;
             }
 
-            if (AtackSuck && Tim >= 371f)
+            if (AtackSuck && Tim >= 471f)
             {
 
                 if (AtackSuck && SuckTimeEnd >= 1f && lights.LightBoolB == false)
@@ -4204,8 +4207,8 @@ public class AnimotronicMeneger : MonoBehaviour {
     }
 
     /// <summary>
-    /// Defeat by Suck. It shuts off the camera views, both CameraMove components, the door and the
-    /// lights, shows SuckSceremer, and hands over to OnEND after 2 s. The three scare methods
+    /// Defeat by Suck. It shuts off the camera views, both CameraMove components, the door, the
+    /// lights and this script's Update, shows SuckSceremer, and hands over to OnEND after 2 s. The three scare methods
     /// differ only in which scare object they show.
     /// </summary>
     private void OnSuckScremer()
@@ -4224,6 +4227,7 @@ public class AnimotronicMeneger : MonoBehaviour {
         Invoke("OnEND", 2f);
         lights.enabled = false;
         door.enabled = false;
+        enabled = false;
         SuckSceremer.SetActive(true);
     }
 
@@ -4244,6 +4248,7 @@ public class AnimotronicMeneger : MonoBehaviour {
         Invoke("OnEND", 2f);
         lights.enabled = false;
         door.enabled = false;
+        enabled = false;
         OselScremer.SetActive(true);
     }
 
@@ -4264,6 +4269,7 @@ public class AnimotronicMeneger : MonoBehaviour {
         Invoke("OnEND", 2f);
         lights.enabled = false;
         door.enabled = false;
+        enabled = false;
         ScremMihale.SetActive(true);
     }
 
@@ -4334,6 +4340,14 @@ public class AnimotronicMeneger : MonoBehaviour {
         // Load the interstitial with the request.
         this.interstitialAd.LoadAd(request);
     } 
+    /// <summary>
+    /// Releases the interstitial that OnEnable built, when the scene unloads.
+    /// </summary>
+    void OnDestroy()
+    {
+        this.interstitialAd.Destroy();
+    }
+
     /// <summary>
     /// Shows nothing if the interstitial has not loaded or failed to load. Nothing here retries the
     /// load.

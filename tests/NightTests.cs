@@ -144,7 +144,9 @@ public class BatteryTests
         {
             Assert.False(scene.Components[name].enabled, name);
         }
-        Assert.InRange(scene.UntilShown("OselScremer"), 100.5f, 100.8f);
+        var dark = scene.Engine.Seconds;
+        scene.UntilShown("OselScremer");
+        Assert.InRange(scene.Engine.Seconds - dark, 1, 1.05);
         scene.Play([]);
         Assert.Equal(1, scene.Engine.LoadedScene);
     }
@@ -189,19 +191,21 @@ public class VisitTests
         Assert.True(scene.Objects[scare].activeSelf);
     }
 
-    [Fact]
-    public void SuckLeftAloneScares()
+    [Theory]
+    [InlineData(3, 345f, "OselScremer", 351f)]
+    [InlineData(4, 365f, "SuckSceremer", 372f)]
+    public void LeftAloneAVisitorScares7SecondsAfterItGoesLive(int night, float from, string scare, float live)
     {
-        var scene = Play.Night(4, 365);
-        Assert.InRange(scene.UntilShown("SuckSceremer"), 372f, 382f);
+        var scene = Play.Night(night, from);
+        Assert.InRange(scene.UntilShown(scare), live + 7, live + 7.1f);
     }
 
     [Fact]
     public void MihaleLeftAloneScaresAndTheDefeatReloadsTheNightAfterOneAd()
     {
-        var scene = Play.Night(2, 60);
-        var scare = scene.UntilShown("ScremMihale");
-        Assert.InRange(scare, 66f, 73f);
+        var scene = Play.Night(4, 195);
+        Assert.InRange(scene.UntilShown("ScremMihale"), 208f, 208.1f);
+        var scare = scene.Engine.Seconds;
         foreach (var name in new[] { "panel", "button", "cam1", "cam2", "cam3", "cam4" })
         {
             Assert.False(scene.Objects[name].activeSelf, name);
@@ -210,11 +214,12 @@ public class VisitTests
         {
             Assert.False(scene.Components[name].enabled, name);
         }
-        Assert.InRange(scene.UntilShown("End") - scare, 2f, 2.1f);
+        scene.UntilShown("End");
+        Assert.InRange(scene.Engine.Seconds - scare, 2, 2.1);
         Assert.Equal(1, scene.AdsShown);
         scene.Play([]);
-        Assert.InRange(scene.Script.Tim - scare, 4f, 4.1f);
+        Assert.InRange(scene.Engine.Seconds - scare, 4, 4.1);
         Assert.Equal(1, scene.AdsShown);
-        Assert.Equal(2, scene.Engine.LoadedScene);
+        Assert.Equal(4, scene.Engine.LoadedScene);
     }
 }

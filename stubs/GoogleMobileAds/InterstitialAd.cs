@@ -42,5 +42,11 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Shown?.Invoke(this);
         }
+
+        /// <summary>Releases the interstitial; it can no longer be shown.</summary>
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 }
