@@ -4208,8 +4208,8 @@ public class AnimotronicMeneger : MonoBehaviour {
 
     /// <summary>
     /// Defeat by Suck. It shuts off the camera views, both CameraMove components, the door, the
-    /// lights and this script's Update, shows SuckSceremer, and hands over to OnEND after 2 s. The three scare methods
-    /// differ only in which scare object they show.
+    /// lights and this script's Update, shows SuckSceremer, and hands over to OnEND after 2 s. The
+    /// three scare methods differ only in which scare object they show.
     /// </summary>
     private void OnSuckScremer()
     {
